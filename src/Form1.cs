@@ -4,6 +4,29 @@ using System.Windows.Forms;
 namespace WindowsFormsApplication1 {
     public partial class Form1 : Form {
         
+		// rules[0] is the high-roll rule (roll4d6), rules[1] the reroll-1s rule (reroll1s); both
+		// start false, in step with their unchecked boxes.
+		private bool[] rules = new bool[2];
+		private bool testmode = false;
+		private int page = 0;
+		private Random rnd = new Random();
+
+		public Form1(){
+			InitializeComponent();
+			hidepage1();
+			hidepage2();
+		}//end Form1
+
+		/// <summary>
+		/// Rolls one die from low to high inclusive; the raw draw is kept in roll[0] and the result
+		/// replaces value.
+		/// </summary>
+		private int rollem(double[] roll, int value, int low, int high){
+			roll[0] = rnd.NextDouble();
+			value = low + (int)(roll[0] * (high - low + 1));
+			return value;
+		}//end rollem
+
 		/// <summary>
 		/// Scores every three-of-four combination of roll[0..3] into roll[4..7] and returns the
 		/// index (4 to 7) of the largest, so the caller reads the result as values[rh]. The array
