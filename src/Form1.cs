@@ -102,8 +102,7 @@ namespace WindowsFormsApplication1 {
 				values[2] =rollem(roll,values[2],1,6);
 				values[3] =rollem(roll,values[3],1,6);
 				if(testmode){
-					TextBox temp = tester;
-					temp.Text = temp.Text + "1: " + values[0] + "2: " + values[1] + "3: " + values[2] + "4: " + values[3] + "\n";
+					tester.Text = tester.Text + "1: " + values[0] + "2: " + values[1] + "3: " + values[2] + "4: " + values[3] + "\n";
 				}
 		
 				if(rules[1] == true){
@@ -122,13 +121,11 @@ namespace WindowsFormsApplication1 {
 					}
 				}
 				if(testmode){
-					TextBox temp = tester;
-					temp.Text = temp.Text + "1: " + values[0] + "2: " + values[1] + "3: " + values[2] + "4: " + values[3] + "\n";
+					tester.Text = tester.Text + "1: " + values[0] + "2: " + values[1] + "3: " + values[2] + "4: " + values[3] + "\n";
 				}
 				rh = findhighestroll(values);
 				if(testmode){
-					TextBox temp = tester;
-					temp.Text = temp.Text + "hgihest " + rh + "\n 1/2/3/4/5/6/7/8 \n " + values[0] + " "+ values[1] + " "+ values[2] + " "+ values[3] + " "+ values[4] + " "+ values[5] + " "+ values[6] + " "+ values[7];
+					tester.Text = tester.Text + "hgihest " + rh + "\n 1/2/3/4/5/6/7/8 \n " + values[0] + " "+ values[1] + " "+ values[2] + " "+ values[3] + " "+ values[4] + " "+ values[5] + " "+ values[6] + " "+ values[7];
 				}
 				// 24 can only come from three sixes plus a fourth six added by the high-roll rule,
 				// e.g. 6+6+6+6. That top score earns one extra d6 on top.
