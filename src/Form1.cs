@@ -18,13 +18,12 @@ namespace WindowsFormsApplication1 {
 		}//end Form1
 
 		/// <summary>
-		/// Rolls one die from low to high inclusive; the raw draw is kept in roll[0] and the result
-		/// replaces value.
+		/// Rolls one die from low to high inclusive; the raw draw is kept in roll[0], and the caller
+		/// puts the result in place of value, the die's old value.
 		/// </summary>
 		private int rollem(double[] roll, int value, int low, int high){
 			roll[0] = rnd.NextDouble();
-			value = low + (int)(roll[0] * (high - low + 1));
-			return value;
+			return low + (int)(roll[0] * (high - low + 1));
 		}//end rollem
 
 		/// <summary>
