@@ -110,7 +110,7 @@ namespace WindowsFormsApplication1 {
 					}
 					// Each die showing 1 is rolled once more, and the new value is kept even if it
 					// is another 1.
-					for(int z = 0; z < 4; z++){
+					for(int z = 0; z < size; z++){
 						if(values[z] == 1){
 							values[z] = rollem(roll,values[z],1,6);
 							if(testmode){
